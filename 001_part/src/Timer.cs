@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Both callbacks are empty, so attaching this component has no effect.
+/// </summary>
+public class Timer : MonoBehaviour {
+
+		void Start () {
+
+		}
+
+		void Update () {
+	
+		}
+}
