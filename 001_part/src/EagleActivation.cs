@@ -96,18 +96,18 @@ public class EagleActivation : MonoBehaviour {
 				}
 				if(Eagles[16].GetComponentsInChildren<CapsuleCollider>().Length == 0 && Counter == 17)
 				{
-					Eagles[18].SetActive(true);
-					Counter = 19;				
+					Eagles[17].SetActive(true);
+					Counter = 18;				
 				}
 				if(Eagles[17].GetComponentsInChildren<CapsuleCollider>().Length == 0 && Counter == 18)
 				{
-					Eagles[19].SetActive(true);
-					Counter = 20;				
+					Eagles[18].SetActive(true);
+					Counter = 19;				
 				}
 				if(Eagles[18].GetComponentsInChildren<CapsuleCollider>().Length == 0 && Counter == 19)
 				{
-					Eagles[20].SetActive(true);
-					Counter = 21;				
+					Eagles[19].SetActive(true);
+					Counter = 20;				
 				}	
 			}
 		}

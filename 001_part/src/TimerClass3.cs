@@ -686,43 +686,43 @@ public class TimerClass3 : MonoBehaviour {
 		}
 		if(Application.loadedLevel == 12)
 		{
-			PlayerPrefs.SetInt("LevelSel10",10);
+			PlayerPrefs.SetInt("LevelSel11",11);
 		}
 		if(Application.loadedLevel == 13)
 		{
-			PlayerPrefs.SetInt("LevelSel11",11);
+			PlayerPrefs.SetInt("LevelSel12",12);
 		}
 		if(Application.loadedLevel == 14)
 		{
-			PlayerPrefs.SetInt("LevelSel12",12);
+			PlayerPrefs.SetInt("LevelSel13",13);
 		}
 		if(Application.loadedLevel == 15)
 		{
-			PlayerPrefs.SetInt("LevelSel13",13);
+			PlayerPrefs.SetInt("LevelSel14",14);
 		}
 		if(Application.loadedLevel == 16)
 		{
-			PlayerPrefs.SetInt("LevelSel14",14);
+			PlayerPrefs.SetInt("LevelSel15",15);
 		}
 		if(Application.loadedLevel == 17)
 		{
-			PlayerPrefs.SetInt("LevelSel15",15);
+			PlayerPrefs.SetInt("LevelSel16",16);
 		}
 		if(Application.loadedLevel == 18)
 		{
-			PlayerPrefs.SetInt("LevelSel16",16);
+			PlayerPrefs.SetInt("LevelSel17",17);
 		}
 		if(Application.loadedLevel == 19)
 		{
-			PlayerPrefs.SetInt("LevelSel17",17);
+			PlayerPrefs.SetInt("LevelSel18",18);
 		}
 		if(Application.loadedLevel == 20)
 		{
-			PlayerPrefs.SetInt("LevelSel18",18);
+			PlayerPrefs.SetInt("LevelSel19",19);
 		}
 		if(Application.loadedLevel == 21)
 		{
-			PlayerPrefs.SetInt("LevelSel19",19);
+			PlayerPrefs.SetInt("LevelSel20",20);
 		}
 		if(Application.loadedLevel == 22)
 		{

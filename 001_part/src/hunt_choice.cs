@@ -88,7 +88,7 @@ public class hunt_choice : MonoBehaviour
 		
 		wolf2 = PlayerPrefs.GetInt("Wolf2");
 		wolf3 = PlayerPrefs.GetInt("Wolf3");
-		wolf4 = PlayerPrefs.GetInt("Wolf3");
+		wolf4 = PlayerPrefs.GetInt("Wolf4");
 		
 		boar2 = PlayerPrefs.GetInt("Boar2");
 		boar3 = PlayerPrefs.GetInt("Boar3");

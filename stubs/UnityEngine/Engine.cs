@@ -68,6 +68,9 @@ namespace UnityEngine {
 			GUI.skin = new GUISkin ();
 		}
 
+		public static IEnumerable<GameObject> Objects { get { return objects; } }
+		public static IEnumerable<KeyValuePair<string, object>> Prefs { get { return PlayerPrefs.values; } }
+
 		public static GameObject Find (string name) { return objects.LastOrDefault (g => g.name == name); }
 
 		public static void Click (float x, float y) {

@@ -1,6 +1,8 @@
 // Stand-in of the Unity engine (not Unity's code): immediate-mode GUI. Nothing is rendered; each call
 // is recorded for the host, and buttons are hit-tested against the frame's mouse press.
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 
 namespace UnityEngine {
 	public class GUIStyle {
@@ -24,7 +26,9 @@ namespace UnityEngine {
 			public Rect rect;
 			public string style;
 			public string text;
-			public override string ToString () { return kind + " (" + rect.x + ", " + rect.y + ", " + rect.width + ", " + rect.height + ") " + style + (text == null ? "" : " \"" + text + "\""); }
+			public override string ToString () {
+				return kind + " (" + string.Join (", ", new[] { rect.x, rect.y, rect.width, rect.height }.Select (f => f.ToString ("0.#", CultureInfo.InvariantCulture))) + ") " + style + (text == null ? "" : " \"" + text + "\"");
+			}
 		}
 
 		internal static readonly List<Drawn> drawn = new List<Drawn> ();
