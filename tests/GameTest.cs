@@ -13,6 +13,7 @@ public abstract class GameTest : IDisposable {
 	protected GameTest () {
 		Engine.Reset ();
 		Engine.PrefsFile = prefs;
+		Menucomplete.isQuit1 = false; // static and reset by no Start: false as in a new process
 	}
 
 	public void Dispose () { File.Delete (prefs); }

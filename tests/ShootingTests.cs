@@ -1,0 +1,54 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class ShootingTests : GameTest {
+	const string label = "FloatingDamage 1(Clone)";
+
+	[Fact]
+	public void TwoBodyShotsKillADuck () {
+		Start ("3");
+		GameObject duck = Find ("Duck3");
+		Scenes.Shoot (duck, false);
+		Assert.True (duck);
+		Assert.Equal (0, Score.kills);
+		Scenes.Shoot (duck, false);
+		Assert.False (duck);
+		Assert.Equal (1, Score.kills);
+		Assert.Equal (10, Score.score);
+		Assert.Equal (1, TimerClass3.enemyLength);
+	}
+
+	[Fact]
+	public void AHeadShotKillsAtOnceAndAKillCountsOnce () {
+		Start ("3");
+		Find ("Duck3").GetComponent<Status5> ().health = 150;
+		Scenes.Shoot (Find ("Duck3"), true);
+		Assert.Null (Find ("Duck3"));
+		Assert.Null (Find (label));
+		GameObject duck = Find ("Duck4");
+		Engine.Next (() => duck.GetComponent<Status5> ().ApplyDamage (100, Vector3.zero, 0));
+		Scenes.Shoot (duck, false);
+		Assert.Equal (2, Score.kills);
+		Assert.Equal (20, Score.score);
+		Assert.Equal (2, TimerClass3.enemyLength);
+	}
+
+	[Fact]
+	public void BodyHitsShowPlusTenOrSavedForThreeSecondsAndTheTreeNothing () {
+		Start ("3");
+		Scenes.Shoot (Find ("Tree"), false);
+		Assert.Null (Find (label));
+		Scenes.Shoot (Find ("Duck3"), false);
+		Assert.Equal ("+10", Find (label).GetComponent<Text> ().text);
+		Scenes.Shoot (Find ("Deer"), false);
+		Transform saved = Find (label).transform;
+		Assert.Equal ("Saved", saved.GetComponent<Text> ().text);
+		float y = saved.position.y;
+		Engine.Run (2.9f);
+		Assert.True (saved);
+		Assert.True (saved.position.y > y);
+		Engine.Run (0.2f);
+		Assert.Null (Find (label));
+	}
+}
