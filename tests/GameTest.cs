@@ -16,7 +16,11 @@ public abstract class GameTest : IDisposable {
 		Menucomplete.isQuit1 = false; // static and reset by no Start: false as in a new process
 	}
 
-	public void Dispose () { File.Delete (prefs); }
+	/// <summary>A script's exception is only logged by the engine, so it fails the test here.</summary>
+	public void Dispose () {
+		File.Delete (prefs);
+		Assert.DoesNotContain (Engine.Log, l => l.StartsWith ("Error: "));
+	}
 
 	/// <summary>Loads the scene as the program starts it and runs its first frame.</summary>
 	protected static void Start (string scene) {

@@ -100,7 +100,7 @@ namespace UnityEngine {
 					b.started = true;
 					Send (b, "Start");
 				}
-			foreach (Action a in nextFrame.ToArray ()) a ();
+			foreach (Action a in nextFrame.ToArray ()) Guard (a, "input");
 			nextFrame.Clear ();
 			Call ("Update");
 			foreach (NavMeshAgent agent in objects.ToArray ().Where (g => g.activeInHierarchy).SelectMany (g => g.components.OfType<NavMeshAgent> ()).ToArray ())
@@ -169,7 +169,7 @@ namespace UnityEngine {
 				if (b.started && Alive (b)) Send (b, message);
 		}
 
-		/// <summary>Calls a message method found by name, private ones too; an exception is logged as the engine does.</summary>
+		/// <summary>Calls a message method found by name, private ones too; an exception is logged, as the engine does, and the frame goes on.</summary>
 		internal static void Send (Component target, string message, params object[] args) {
 			Type type = target.GetType ();
 			if (!messages.TryGetValue ((type, message), out MethodInfo method)) {
@@ -178,10 +178,15 @@ namespace UnityEngine {
 						.FirstOrDefault (m => m.Name == message && m.GetParameters ().Length == args.Length);
 				messages[(type, message)] = method;
 			}
+			if (method != null) Guard (() => method.Invoke (target, args), type.Name + "." + message);
+		}
+
+		static void Guard (Action action, string where) {
 			try {
-				method?.Invoke (target, args);
-			} catch (TargetInvocationException e) {
-				Debug.LogError (e.InnerException.GetType ().Name + ": " + e.InnerException.Message + " (" + type.Name + "." + message + ")");
+				action ();
+			} catch (Exception e) {
+				e = e is TargetInvocationException t ? t.InnerException : e;
+				Debug.LogError (e.GetType ().Name + ": " + e.Message + " (" + where + ")");
 			}
 		}
 
