@@ -46,7 +46,7 @@ namespace UnityEngine {
 
 		public static string PrefsFile { get { return PlayerPrefs.path; } set { PlayerPrefs.Read (value); } }
 
-		/// <summary>Forgets every object, scene table, pending call, input, log entry and PlayerPrefs value.</summary>
+		/// <summary>Forgets every object, scene table, pending call, input, log entry and PlayerPrefs value, and restarts the clock.</summary>
 		public static void Reset () {
 			foreach (GameObject g in objects.ToArray ()) DestroyNow (g);
 			tables.Clear ();
@@ -61,6 +61,8 @@ namespace UnityEngine {
 			Input.Clear ();
 			PlayerPrefs.values.Clear ();
 			Screen.SetResolution (1280, 720, true);
+			now = 0;
+			Time.time = Time.deltaTime = 0f;
 			Time.timeScale = 1f;
 			AudioListener.volume = 1f;
 			QuitRequested = false;
