@@ -2,6 +2,7 @@
 // Nothing is rendered or heard; physics is reduced to what the scripts read.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine {
 	public enum WrapMode { Once, Loop }
@@ -110,11 +111,7 @@ namespace UnityEngine {
 
 		/// <summary>The first enabled camera tagged MainCamera.</summary>
 		public static Camera main {
-			get {
-				foreach (GameObject g in Engine.objects)
-					if (g.activeInHierarchy && g.tag == "MainCamera" && g.GetComponent<Camera> () is Camera c && c.enabled) return c;
-				return null;
-			}
+			get { return Engine.Active<Camera> ().FirstOrDefault (c => c.enabled && c.tag == "MainCamera"); }
 		}
 
 		/// <summary>By perspective from the camera's transform: (0,0) bottom left, (1,1) top right, z the distance ahead.</summary>

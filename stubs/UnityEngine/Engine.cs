@@ -105,7 +105,7 @@ namespace UnityEngine {
 			foreach (Action a in nextFrame.ToArray ()) Guard (a, "input");
 			nextFrame.Clear ();
 			Call ("Update");
-			foreach (NavMeshAgent agent in objects.ToArray ().Where (g => g.activeInHierarchy).SelectMany (g => g.components.OfType<NavMeshAgent> ()).ToArray ())
+			foreach (NavMeshAgent agent in Active<NavMeshAgent> ())
 				if (agent.enabled) agent.Move ();
 			foreach (var call in invokes.Where (i => i.due <= now + 1e-6).ToArray ()) {
 				invokes.Remove (call);
@@ -162,9 +162,12 @@ namespace UnityEngine {
 
 		static bool Alive (MonoBehaviour b) { return b && b.enabled && b.gameObject.activeInHierarchy; }
 
-		static MonoBehaviour[] Live () {
-			return objects.ToArray ().Where (g => g.activeInHierarchy).SelectMany (g => g.components.OfType<MonoBehaviour> ()).Where (b => b.enabled).ToArray ();
+		/// <summary>The components of that type on active objects, as they stand now.</summary>
+		internal static T[] Active<T> () {
+			return objects.ToArray ().Where (g => g.activeInHierarchy).SelectMany (g => g.components.OfType<T> ()).ToArray ();
 		}
+
+		static MonoBehaviour[] Live () { return Active<MonoBehaviour> ().Where (b => b.enabled).ToArray (); }
 
 		static void Call (string message) {
 			foreach (MonoBehaviour b in Live ())
@@ -193,7 +196,7 @@ namespace UnityEngine {
 		}
 
 		static void Triggers () {
-			Collider[] colliders = objects.ToArray ().Where (g => g.activeInHierarchy).SelectMany (g => g.components.OfType<Collider> ()).ToArray ();
+			Collider[] colliders = Active<Collider> ();
 			foreach (Collider a in colliders.Where (c => c.isTrigger))
 				foreach (Collider b in colliders)
 					if (a.gameObject != b.gameObject && (!b.isTrigger || a.id < b.id)) {

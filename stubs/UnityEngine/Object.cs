@@ -33,11 +33,7 @@ namespace UnityEngine {
 		}
 
 		public static T FindObjectOfType<T> () where T : Object {
-			foreach (GameObject g in Engine.objects.ToArray ())
-				if (g.activeInHierarchy)
-					foreach (Component c in g.components)
-						if (c is T found) return found;
-			return null;
+			return Engine.Active<T> ().FirstOrDefault ();
 		}
 
 		/// <summary>Copies a game object with its components and children; references inside the copy point at the copy's parts.</summary>
