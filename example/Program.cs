@@ -61,7 +61,7 @@ void Run (string[] words) {
 		break;
 	case "show":
 		GameObject shown = Find (words[1]);
-		Console.WriteLine (shown.name + (shown.activeInHierarchy ? " active " : " inactive ") + shown.transform.position);
+		Console.WriteLine (shown.name + (shown.activeInHierarchy ? " active " : " inactive ") + shown.transform.position + " facing " + shown.transform.forward);
 		break;
 	case "prefs":
 		foreach (var pref in Engine.Prefs) Console.WriteLine (pref.Key + " = " + pref.Value);
