@@ -2,8 +2,6 @@ using UnityEngine;
 using Xunit;
 
 public class EagleTests : GameTest {
-	static bool Active (string name) { return Find (name).activeSelf; }
-
 	[Fact]
 	public void AnEagleAttacksTakesTheRabbitOnceAndLeavesForTheNextWave () {
 		Start ("EagleLevel1");

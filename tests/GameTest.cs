@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
@@ -43,6 +44,19 @@ public abstract class GameTest : IDisposable {
 		Engine.Press (key);
 		Engine.Frame ();
 	}
+
+	/// <summary>Clicks the UI Button on the named object, as the engine's UI event does in the next frame.</summary>
+	protected static void Tap (string button) {
+		Engine.Next (Find (button).GetComponent<Button> ().onClick.Invoke);
+		Engine.Frame ();
+	}
+
+	protected static void Swipe (float dx) {
+		Engine.Touch (TouchPhase.Moved, new Vector2 (dx, 0f));
+		Engine.Frame ();
+	}
+
+	protected static bool Active (string name) { return Find (name).activeSelf; }
 
 	protected static bool Drawn (string kind, string styleOrTexture) { return Engine.Drawn.Any (d => d.kind == kind && d.style == styleOrTexture); }
 

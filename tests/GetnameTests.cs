@@ -5,8 +5,7 @@ using Xunit;
 public class GetnameTests : GameTest {
 	void Continue (string name) {
 		Find ("NameText").GetComponent<Text> ().text = name;
-		Engine.Next (Find ("Continue").GetComponent<Button> ().onClick.Invoke);
-		Engine.Frame ();
+		Tap ("Continue");
 	}
 
 	[Fact]

@@ -45,8 +45,7 @@ public class MenuTests : GameTest {
 		Press ("style65");
 		Engine.Run (2.1f);
 		Assert.Equal ("2 MenuEnvironment", Scene);
-		Engine.Touch (TouchPhase.Moved, new Vector2 (5000f, 0f));
-		Engine.Frame ();
+		Swipe (5000f);
 		Press ("style65");
 		Engine.Run (2.1f);
 		Assert.Equal ("13 DuckLevel11", Scene);

@@ -13,11 +13,6 @@ public class PartsTests : GameTest {
 
 	static float BoxX (int i) { return Engine.Drawn.Single (d => d.text == "xxxx_" + i).rect.x; }
 
-	static void Swipe (float dx) {
-		Engine.Touch (TouchPhase.Moved, new Vector2 (dx, 0f));
-		Engine.Frame ();
-	}
-
 	[Fact]
 	public void ThePainFlashFadesOutOverItsLengthAndIsThenRemoved () {
 		var flash = new GameObject ("Pain").AddComponent<PainFade> ();

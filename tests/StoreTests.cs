@@ -1,17 +1,9 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.UI;
 using Xunit;
 
 public class StoreTests : GameTest {
 	static readonly string[] keys = { "LevelSel6", "LevelSel41", "LevelSel11", "LevelSel44", "LevelSel26" };
-
-	void Tap (string button) {
-		Engine.Next (Find (button).GetComponent<Button> ().onClick.Invoke);
-		Engine.Frame ();
-	}
-
-	static bool Active (string name) { return Find (name).activeSelf; }
 
 	static string Shown { get { return string.Join (" ", new[] { "Gun0", "Gun1", "Gun2" }.Where (Active)); } }
 

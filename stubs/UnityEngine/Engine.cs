@@ -164,7 +164,7 @@ namespace UnityEngine {
 
 		/// <summary>The components of that type on active objects, as they stand now.</summary>
 		internal static T[] Active<T> () {
-			return objects.ToArray ().Where (g => g.activeInHierarchy).SelectMany (g => g.components.OfType<T> ()).ToArray ();
+			return objects.Where (g => g.activeInHierarchy).SelectMany (g => g.components.OfType<T> ()).ToArray ();
 		}
 
 		static MonoBehaviour[] Live () { return Active<MonoBehaviour> ().Where (b => b.enabled).ToArray (); }

@@ -31,7 +31,6 @@ namespace UnityEngine {
 		public override string ToString () { return "(" + x.ToString ("0.00") + ", " + y.ToString ("0.00") + ", " + z.ToString ("0.00") + ")"; }
 
 		public static float Distance (Vector3 a, Vector3 b) { return (a - b).magnitude; }
-		internal static float Dot (Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
 		internal static Vector3 Cross (Vector3 a, Vector3 b) { return new Vector3 (a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 
 		public static Vector3 MoveTowards (Vector3 current, Vector3 target, float maxDistanceDelta) {
