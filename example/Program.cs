@@ -60,7 +60,7 @@ void Run (string[] words) {
 		Scenes.Shoot (Find (words[1]), words.Length > 2 && words[2] == "head");
 		break;
 	case "show":
-		GameObject shown = Find (words[1]);
+		GameObject shown = Find (string.Join (" ", words.Skip (1)));
 		Console.WriteLine (shown.name + (shown.activeInHierarchy ? " active " : " inactive ") + shown.transform.position + " facing " + shown.transform.forward);
 		break;
 	case "prefs":

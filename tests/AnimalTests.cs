@@ -23,6 +23,7 @@ public class AnimalTests : GameTest {
 		Engine.Run (20f);
 		Assert.Equal (new Vector3 (0f, 0f, 80f), At ("Duck3"));
 		Assert.Equal (new Vector3 (0f, 0f, 80f), At ("Duck2"));
+		Assert.True (Find ("Duck2").GetComponent<Animation> ().IsPlaying ("idle"));
 	}
 
 	[Fact]
@@ -33,6 +34,13 @@ public class AnimalTests : GameTest {
 		Assert.InRange (At ("Duck1").z, 70f, 76f);
 		Engine.Run (22f);
 		Assert.InRange (At ("Duck1").z, 20f, 35f);
+		Engine.Run (16f);
+		Key (KeyCode.Escape);
+		float z = At ("Duck1").z;
+		Engine.Run (1f);
+		Key (KeyCode.E);
+		Engine.Run (2f);
+		Assert.True (At ("Duck1").z < z - 5f);
 	}
 
 	[Fact]

@@ -64,10 +64,25 @@ public class MenuTests : GameTest {
 		Engine.Frame ();
 		Assert.True (Drawn ("Button", "style88"));
 		Press ("style20");
+		Engine.Frame ();
 		Press ("style1");
 		Press ("style78");
 		Engine.Frame ();
 		Assert.True (Drawn ("Button", "style103"));
+	}
+
+	[Fact]
+	public void TheModeScreenHidesTheMainMenuButtonsUnderIt () {
+		Start ("MenuEnvironment");
+		Press ("style1");
+		Click (1150f, 180f);
+		Engine.Frame ();
+		Assert.Equal ("True", PlayerPrefs.GetString ("SoundOn"));
+		Assert.True (Drawn ("Button", "style3"));
+		Press ("style1");
+		Click (384f, 216f);
+		Engine.Frame ();
+		Assert.True (Drawn ("DrawTexture", "BG2"));
 	}
 
 	[Fact]

@@ -41,6 +41,8 @@ public class ShootingTests : GameTest {
 		Assert.Null (Find (label));
 		Scenes.Shoot (Find ("Duck3"), false);
 		Assert.Equal ("+10", Find (label).GetComponent<Text> ().text);
+		Vector3 over = Find (label).transform.position; // Duck3's body, 1 right and 1.1 below the eye, 20 ahead
+		Assert.True (over.x > 660f && over.x < 680f && over.y > 315f && over.y < 335f);
 		Scenes.Shoot (Find ("Deer"), false);
 		Transform saved = Find (label).transform;
 		Assert.Equal ("Saved", saved.GetComponent<Text> ().text);

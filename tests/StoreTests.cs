@@ -44,6 +44,8 @@ public class StoreTests : GameTest {
 		if (gun == 1) Tap ("Previous");
 		Assert.True (Active ("Gun" + gun) && Active ("Lock") && Active ("UnlockCondition1") && !Active ("Select"));
 		Assert.Equal (selected, Store.ItemsSelected);
+		for (int i = 0; i < gun; i++) Tap ("Previous");
+		Assert.False (Active ("UnlockCondition1"));
 	}
 
 	[Fact]

@@ -59,6 +59,15 @@ public class TimerTests : GameTest {
 	}
 
 	[Fact]
+	public void ReachingTheTargetJustBeforeTheTimeRunsOutCompletesTheLevel () {
+		Start ("3");
+		Engine.Run (69.5f);
+		ShootAll (5);
+		Engine.Run (3f);
+		Assert.True (Shown ("missioncomplete"));
+	}
+
+	[Fact]
 	public void BothEndScreensHaveAMenuButton () {
 		Start ("3");
 		ShootAll (5);

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// </summary>
 public class FloatingDamage : MonoBehaviour {
 	public	Text	TextDamage;
-	public	float	speed = 0.1f;
+	public	float	speed = 30f;
 		bool	rising;
 
 	void Awake () {

@@ -30,6 +30,7 @@ public class Hit_Body : AS_BulletHiter
                 bullet.transform.forward * bullet.HitForce,
                 Random.Range(0, 2));
         }
+        this.hit = hit;
         AddAudio(hit.point);
         base.OnHit(hit, bullet);
         
@@ -71,7 +72,7 @@ public class Hit_Body : AS_BulletHiter
             floatingDamage.gameObject.SetActive(true);
         }
 
-        floatingDamage.transform.position = Camera.main.WorldToViewportPoint(transform.position);
+        floatingDamage.transform.position = Camera.main.WorldToScreenPoint(transform.position);
         floatingDamage.TextDamage.text = text;
         floatingDamage.ShowMe();
         Destroy(floatingDamage.gameObject, 3f);

@@ -176,6 +176,7 @@ public class Menucomplete : MonoBehaviour
 
                 if (GUI.Button (new Rect (Screen.width * 0.17f, Screen.height * 0.2f, Screen.width * 0.2f, Screen.height * 0.12f), string.Empty, guiSkin.customStyles [1])) {
                     mode = true;
+                    first = false;
                 }
 
 

@@ -31,6 +31,9 @@ public class Store : MonoBehaviour {
 		if(counter == 0) {
 			SelectButton.SetActive (true);
 			Lock.SetActive (false);
+			for(int i = 0; i < GunsUnlockConditions.Length; i++) {
+				GunsUnlockConditions [i].SetActive (false);
+			}
 			for(int i = 0; i < Items.Length; i++) {
 				if(counter == i) {
 					Items[i].SetActive(true);

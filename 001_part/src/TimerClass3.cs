@@ -797,7 +797,7 @@ public class TimerClass3 : MonoBehaviour {
 	}
 	void Fail()
 	{
-		failss = true;
+		failss = !next && !IsInvoking("lateaye");
 	}
 	void gaib()
 	{

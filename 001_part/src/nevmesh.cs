@@ -16,8 +16,8 @@ public class NevMesh : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// While not paused, the agent is resumed and sent to safetypoint every frame. Pausing
-		// stops it and freezes the Rigidbody's position and rotation.
+		// While not paused, the agent is resumed every frame and sent to safetypoint until it is
+		// within 2 units of it. Pausing stops it and freezes the Rigidbody's position and rotation.
 		if (!Score.isPausee) {
 						agent.Resume ();
 						float start = Vector3.Distance (safetypoint.position, transform.position);
@@ -26,6 +26,7 @@ public class NevMesh : MonoBehaviour {
 						if (start < 2.0f) {
 								model.GetComponent<Animation> () [idle.name].wrapMode = WrapMode.Loop;
 								GetComponent<Animation> ().Play (idle.name);
+								return;
 						}
 		
 						agent.SetDestination (safetypoint.position);

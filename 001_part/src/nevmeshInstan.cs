@@ -40,6 +40,7 @@ public class NevMeshInstan : MonoBehaviour {
 				GetComponent<Animation> () ["run"].speed = 1.3f;
 			}
 			else{
+				agent.Resume();
 				float end = Vector3.Distance (safetypoint2.position, transform.position);
 		
 				if (end < 2.0f) {

@@ -114,11 +114,11 @@ namespace UnityEngine {
 			get { return Engine.Active<Camera> ().FirstOrDefault (c => c.enabled && c.tag == "MainCamera"); }
 		}
 
-		/// <summary>By perspective from the camera's transform: (0,0) bottom left, (1,1) top right, z the distance ahead.</summary>
-		public Vector3 WorldToViewportPoint (Vector3 position) {
+		/// <summary>By perspective from the camera's transform, in pixels: (0,0) bottom left, z the distance ahead.</summary>
+		public Vector3 WorldToScreenPoint (Vector3 position) {
 			Vector3 p = Quaternion.Inverse (transform.rotation) * (position - transform.position);
 			float h = p.z * (float)Math.Tan (fieldOfView * Math.PI / 360.0), w = h * Screen.width / Screen.height;
-			return new Vector3 (0.5f + p.x / w * 0.5f, 0.5f + p.y / h * 0.5f, p.z);
+			return new Vector3 ((0.5f + p.x / w * 0.5f) * Screen.width, (0.5f + p.y / h * 0.5f) * Screen.height, p.z);
 		}
 	}
 }

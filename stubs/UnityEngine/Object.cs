@@ -165,6 +165,8 @@ namespace UnityEngine {
 
 		public void Invoke (string methodName, float time) { Engine.invokes.Add ((this, methodName, Engine.now + time)); }
 
+		public bool IsInvoking (string methodName) { return Engine.invokes.Any (i => i.owner == this && i.method == methodName); }
+
 		public void StartCoroutine (IEnumerator routine) { Engine.StartCoroutine (this, routine); }
 
 		public static void print (object message) { Debug.Log (message); }
