@@ -5,6 +5,13 @@ using Xunit;
 public class ShootingTests : GameTest {
 	const string label = "FloatingDamage 1(Clone)";
 
+	/// <summary>Each kill counts once in the kills, in the score (10 a duck) and in the level's tally.</summary>
+	static void Killed (int ducks) {
+		Assert.Equal (ducks, Score.kills);
+		Assert.Equal (10 * ducks, Score.score);
+		Assert.Equal (ducks, TimerClass3.enemyLength);
+	}
+
 	[Fact]
 	public void TwoBodyShotsKillADuck () {
 		Start ("3");
@@ -14,9 +21,7 @@ public class ShootingTests : GameTest {
 		Assert.Equal (0, Score.kills);
 		Scenes.Shoot (duck, false);
 		Assert.False (duck);
-		Assert.Equal (1, Score.kills);
-		Assert.Equal (10, Score.score);
-		Assert.Equal (1, TimerClass3.enemyLength);
+		Killed (1);
 	}
 
 	[Fact]
@@ -29,9 +34,7 @@ public class ShootingTests : GameTest {
 		GameObject duck = Find ("Duck4");
 		Engine.Next (() => duck.GetComponent<Status5> ().ApplyDamage (100, Vector3.zero, 0));
 		Scenes.Shoot (duck, false);
-		Assert.Equal (2, Score.kills);
-		Assert.Equal (20, Score.score);
-		Assert.Equal (2, TimerClass3.enemyLength);
+		Killed (2);
 	}
 
 	[Fact]
