@@ -27,7 +27,7 @@ public class PainFade : MonoBehaviour {
 	IEnumerator DoFade (float fadeLength, bool destroyTexture)
 	{	
 		//Sets texture to transparent
-		Vector4 tempColorVec = (Vector4)GetComponent<GUITexture>().color;
+		Vector4 tempColorVec = GetComponent<GUITexture>().color;
 		tempColorVec.w = 0.0f;
 		GetComponent<GUITexture>().color = tempColorVec;
 

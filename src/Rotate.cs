@@ -17,7 +17,7 @@ public class Rotate : UnityEngine.MonoBehaviour
     // Update is called once per frame
     public virtual void Update()
     {
-        ((UnityEngine.Component) this).transform.Rotate( UnityEngine.Vector3.down , rotSpeed * UnityEngine.Time.deltaTime);
+        transform.Rotate( UnityEngine.Vector3.down , rotSpeed * UnityEngine.Time.deltaTime);
     }
     
     public virtual void OnGUI()

@@ -19,15 +19,15 @@ public class SmoothLookAt1 : UnityEngine.MonoBehaviour
     public virtual void LateUpdate()
     {
         // Unity's bool conversion also treats a destroyed target as missing.
-        if (((UnityEngine.Object)target))
-            ((UnityEngine.Component) this).transform.LookAt(target);
+        if (target)
+            transform.LookAt(target);
     }
 
     public virtual void Start()
     {
-        if (!((UnityEngine.Object)((UnityEngine.Component) this).GetComponent<UnityEngine.Rigidbody>()))
+        if (!GetComponent<UnityEngine.Rigidbody>())
             return;
-        ((UnityEngine.Component) this).GetComponent<UnityEngine.Rigidbody>().freezeRotation = true;
+        GetComponent<UnityEngine.Rigidbody>().freezeRotation = true;
     }
 
     public virtual void Main()
