@@ -418,14 +418,14 @@ public class Menucomplete : MonoBehaviour
 
                 if (i == 0) {
                     if (GUI.Button (new Rect (Screen.width * 0.22f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [19])) {
-                        Invoke ("asp", 2);
+                        Invoke ("duck1", 2);
 
                     }
                 }
             
                 if (ducklevel2 == 2) {
                     if (GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [32])) {
-                        Invoke ("asd", 2);
+                        Invoke ("duck2", 2);
 
                     }
                 }
@@ -433,56 +433,56 @@ public class Menucomplete : MonoBehaviour
 
                 if (ducklevel3 == 3) {
                     if (GUI.Button (new Rect (Screen.width * 0.50f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [33])) {
-                        Invoke ("asd1", 2);
+                        Invoke ("duck3", 2);
 
                     }
                 }
             
                 if (ducklevel4 == 4) {
                     if (GUI.Button (new Rect (Screen.width * 0.64f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [34])) {
-                        Invoke ("asd2", 2);
+                        Invoke ("duck4", 2);
 
                     }
                 }
 
                 if (ducklevel5 == 5) {
                     if (GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [35])) {
-                        Invoke ("asd3", 2);
+                        Invoke ("duck5", 2);
 
                     }
                 }
             
                 if (ducklevel6 == 6) {
                     if (GUI.Button (new Rect (Screen.width * 0.22f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [36])) {
-                        Invoke ("asd4", 2);
+                        Invoke ("duck6", 2);
 
                     }
                 }
 
                 if (ducklevel7 == 7) {
                     if (GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [37])) {
-                        Invoke ("asd5", 2);
+                        Invoke ("duck7", 2);
 
                     }
                 }
             
                 if (ducklevel8 == 8) {
                     if (GUI.Button (new Rect (Screen.width * 0.50f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [38])) {
-                        Invoke ("asd6", 2);
+                        Invoke ("duck8", 2);
 
                     }
                 }
 
                 if (ducklevel9 == 9) {
                     if (GUI.Button (new Rect (Screen.width * 0.64f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [39])) {
-                        Invoke ("asd7", 2);
+                        Invoke ("duck9", 2);
 
                     }
                 }
             
                 if (ducklevel10 == 10) {
                     if (GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [40])) {
-                        Invoke ("asd8", 2);
+                        Invoke ("duck10", 2);
 
                     }
                 }
@@ -491,14 +491,14 @@ public class Menucomplete : MonoBehaviour
 
                 if (ducklevel11 == 11) {
                     if (GUI.Button (new Rect (Screen.width * 1.22f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [65])) {
-                        Invoke ("asd9", 2);
+                        Invoke ("duck11", 2);
 
                     }
                 }
 
                 if (ducklevel12 == 12) {
                     if (GUI.Button (new Rect (Screen.width * 1.36f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [66])) {
-                        Invoke ("asd10", 2);
+                        Invoke ("duck12", 2);
 
                     }
                 }
@@ -506,21 +506,21 @@ public class Menucomplete : MonoBehaviour
 
                 if (ducklevel13 == 13) {
                     if (GUI.Button (new Rect (Screen.width * 1.50f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [67])) {
-                        Invoke ("asd11", 2);
+                        Invoke ("duck13", 2);
 
                     }
                 }
 
                 if (ducklevel14 == 14) {
                     if (GUI.Button (new Rect (Screen.width * 1.64f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [68])) {
-                        Invoke ("asd12", 2);
+                        Invoke ("duck14", 2);
 
                     }
                 }
 
                 if (ducklevel15 == 15) {
                     if (GUI.Button (new Rect (Screen.width * 1.78f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [69])) {
-                        Invoke ("asd13", 2);
+                        Invoke ("duck15", 2);
 
                     }
                 }
@@ -528,35 +528,35 @@ public class Menucomplete : MonoBehaviour
 
                 if (ducklevel16 == 16) {
                     if (GUI.Button (new Rect (Screen.width * 1.22f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [70])) {
-                        Invoke ("asd14", 2);
+                        Invoke ("duck16", 2);
 
                     }
                 }
 
                 if (ducklevel17 == 17) {
                     if (GUI.Button (new Rect (Screen.width * 1.36f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [71])) {
-                        Invoke ("asd15", 2);
+                        Invoke ("duck17", 2);
 
                     }
                 }
             
                 if (ducklevel18 == 18) {
                     if (GUI.Button (new Rect (Screen.width * 1.50f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [72])) {
-                        Invoke ("asd16", 2);
+                        Invoke ("duck18", 2);
 
                     }
                 }
 
                 if (ducklevel19 == 19) {
                     if (GUI.Button (new Rect (Screen.width * 1.64f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [73])) {
-                        Invoke ("asd17", 2);
+                        Invoke ("duck19", 2);
 
                     }
                 }
             
                 if (ducklevel20 == 20) {
                     if (GUI.Button (new Rect (Screen.width * 1.78f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [74])) {
-                        Invoke ("asd18", 2);
+                        Invoke ("duck20", 2);
 
                     }
                 }
@@ -578,32 +578,32 @@ public class Menucomplete : MonoBehaviour
 
 
         if (eagleLevel == true) {
-            int ducklevel40 = PlayerPrefs.GetInt ("LevelSel40");
-            int ducklevel41 = PlayerPrefs.GetInt ("LevelSel41");
-            int ducklevel42 = PlayerPrefs.GetInt ("LevelSel42");
-            int ducklevel43 = PlayerPrefs.GetInt ("LevelSel43");
-            int ducklevel44 = PlayerPrefs.GetInt ("LevelSel44");
+            int eaglelevel2 = PlayerPrefs.GetInt ("LevelSel40");
+            int eaglelevel3 = PlayerPrefs.GetInt ("LevelSel41");
+            int eaglelevel4 = PlayerPrefs.GetInt ("LevelSel42");
+            int eaglelevel5 = PlayerPrefs.GetInt ("LevelSel43");
+            int eaglelevel6 = PlayerPrefs.GetInt ("LevelSel44");
 
             GUI.DrawTexture (new Rect (Screen.width * 0, Screen.height * 0, Screen.width, Screen.height), BG2);
 
 
-            if (ducklevel40 != 40) {
+            if (eaglelevel2 != 40) {
                 GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [83]);
             }
 
-            if (ducklevel41 != 41) {
+            if (eaglelevel3 != 41) {
                 GUI.Button (new Rect (Screen.width * 0.50f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [84]);
             }
 
-            if (ducklevel42 != 42) {
+            if (eaglelevel4 != 42) {
                 GUI.Button (new Rect (Screen.width * 0.64f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [85]);
             }
 
-            if (ducklevel43 != 43) {
+            if (eaglelevel5 != 43) {
                 GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [86]);
             }
 
-            if (ducklevel44 != 44) {
+            if (eaglelevel6 != 44) {
                 GUI.Button (new Rect (Screen.width * 0.22f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [87]);
             }
 
@@ -623,7 +623,7 @@ public class Menucomplete : MonoBehaviour
 
            
 
-            if (ducklevel40 == 40) {
+            if (eaglelevel2 == 40) {
                 if (GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [89])) {
                     Invoke ("eagle2", 2);
 
@@ -633,14 +633,14 @@ public class Menucomplete : MonoBehaviour
 
 
 
-            if (ducklevel41 == 41) {
+            if (eaglelevel3 == 41) {
                 if (GUI.Button (new Rect (Screen.width * 0.50f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [90])) {
                     Invoke ("eagle3", 2);
 
                 }
             }
 
-            if (ducklevel42 == 42) {
+            if (eaglelevel4 == 42) {
                 if (GUI.Button (new Rect (Screen.width * 0.64f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [91])) {
                     Invoke ("eagle4", 2);
 
@@ -648,7 +648,7 @@ public class Menucomplete : MonoBehaviour
             }
                 
 
-            if (ducklevel43 == 43) {
+            if (eaglelevel5 == 43) {
                 if (GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [92])) {
                     Invoke ("eagle5", 2);
 
@@ -661,7 +661,7 @@ public class Menucomplete : MonoBehaviour
 
 
 
-            if (ducklevel44 == 44) {
+            if (eaglelevel6 == 44) {
                 if (GUI.Button (new Rect (Screen.width * 0.22f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [93])) {
                     Invoke ("eagle6", 2);
 
@@ -679,54 +679,54 @@ public class Menucomplete : MonoBehaviour
 
 
         if (crowLevel == true) {
-            int ducklevel23 = PlayerPrefs.GetInt ("LevelSel23");
-            int ducklevel24 = PlayerPrefs.GetInt ("LevelSel24");
-            int ducklevel25 = PlayerPrefs.GetInt ("LevelSel25");
-            int ducklevel26 = PlayerPrefs.GetInt ("LevelSel26");
-            int ducklevel27 = PlayerPrefs.GetInt ("LevelSel27");
-            int ducklevel28 = PlayerPrefs.GetInt ("LevelSel28");
-            int ducklevel29 = PlayerPrefs.GetInt ("LevelSel29");
-            int ducklevel30 = PlayerPrefs.GetInt ("LevelSel30");
-            int ducklevel31 = PlayerPrefs.GetInt ("LevelSel31");
+            int crowlevel2 = PlayerPrefs.GetInt ("LevelSel23");
+            int crowlevel3 = PlayerPrefs.GetInt ("LevelSel24");
+            int crowlevel4 = PlayerPrefs.GetInt ("LevelSel25");
+            int crowlevel5 = PlayerPrefs.GetInt ("LevelSel26");
+            int crowlevel6 = PlayerPrefs.GetInt ("LevelSel27");
+            int crowlevel7 = PlayerPrefs.GetInt ("LevelSel28");
+            int crowlevel8 = PlayerPrefs.GetInt ("LevelSel29");
+            int crowlevel9 = PlayerPrefs.GetInt ("LevelSel30");
+            int crowlevel10 = PlayerPrefs.GetInt ("LevelSel31");
 
 
 
             GUI.DrawTexture (new Rect (Screen.width * 0, Screen.height * 0, Screen.width, Screen.height), BG2);
 
 
-            if (ducklevel23 != 23) {
+            if (crowlevel2 != 23) {
                 GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [94]);
             }
 
-            if (ducklevel24 != 24) {
+            if (crowlevel3 != 24) {
                 GUI.Button (new Rect (Screen.width * 0.50f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [95]);
             }
 
-            if (ducklevel25 != 25) {
+            if (crowlevel4 != 25) {
                 GUI.Button (new Rect (Screen.width * 0.64f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [96]);
             }
 
-            if (ducklevel26 != 26) {
+            if (crowlevel5 != 26) {
                 GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [97]);
             }
 
-            if (ducklevel27 != 27) {
+            if (crowlevel6 != 27) {
                 GUI.Button (new Rect (Screen.width * 0.22f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [98]);
             }
 
-            if (ducklevel28 != 28) {
+            if (crowlevel7 != 28) {
                 GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [99]);
             }
 
-            if (ducklevel29 != 29) {
+            if (crowlevel8 != 29) {
                 GUI.Button (new Rect (Screen.width * 0.50f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [100]);
             }
 
-            if (ducklevel30 != 30) {
+            if (crowlevel9 != 30) {
                 GUI.Button (new Rect (Screen.width * 0.64f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [101]);
             }
 
-            if (ducklevel31 != 31) {
+            if (crowlevel10 != 31) {
                 GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [102]);
             }
 
@@ -748,7 +748,7 @@ public class Menucomplete : MonoBehaviour
             }
 
 
-            if (ducklevel23 == 23) {
+            if (crowlevel2 == 23) {
                 if (GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [104])) {
                     Invoke ("bird2", 2);
 
@@ -758,7 +758,7 @@ public class Menucomplete : MonoBehaviour
 
 
 
-            if (ducklevel24 == 24) {
+            if (crowlevel3 == 24) {
                 if (GUI.Button (new Rect (Screen.width * 0.50f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [105])) {
                     Invoke ("bird3", 2);
 
@@ -766,14 +766,14 @@ public class Menucomplete : MonoBehaviour
             }
 
 
-            if (ducklevel25 == 25) {
+            if (crowlevel4 == 25) {
                 if (GUI.Button (new Rect (Screen.width * 0.64f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [106])) {
                     Invoke ("bird4", 2);
 
                 }
             }
 
-            if (ducklevel26 == 26) {
+            if (crowlevel5 == 26) {
                 if (GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.24f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [107])) {
                     Invoke ("bird5", 2);
 
@@ -786,7 +786,7 @@ public class Menucomplete : MonoBehaviour
 
 
 
-            if (ducklevel27 == 27) {
+            if (crowlevel6 == 27) {
                 if (GUI.Button (new Rect (Screen.width * 0.22f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [108])) {
                     Invoke ("bird6", 2);
 
@@ -794,7 +794,7 @@ public class Menucomplete : MonoBehaviour
             }
 
 
-            if (ducklevel28 == 28) {
+            if (crowlevel7 == 28) {
                 if (GUI.Button (new Rect (Screen.width * 0.36f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [109])) {
                     Invoke ("bird7", 2);
 
@@ -802,14 +802,14 @@ public class Menucomplete : MonoBehaviour
             }
 
 
-            if (ducklevel29 == 29) {
+            if (crowlevel8 == 29) {
                 if (GUI.Button (new Rect (Screen.width * 0.50f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [110])) {
                     Invoke ("bird8", 2);
 
                 }
             }
 
-            if (ducklevel30 == 30) {
+            if (crowlevel9 == 30) {
                 if (GUI.Button (new Rect (Screen.width * 0.64f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [111])) {
                     Invoke ("bird9", 2);
 
@@ -824,7 +824,7 @@ public class Menucomplete : MonoBehaviour
 
 
 
-            if (ducklevel31 == 31) {
+            if (crowlevel10 == 31) {
                 if (GUI.Button (new Rect (Screen.width * 0.78f, Screen.height * 0.55f, Screen.width * 0.09f, Screen.height * 0.2f), string.Empty, guiSkin.customStyles [112])) {
                     Invoke ("bird10", 2);
 
@@ -849,8 +849,8 @@ public class Menucomplete : MonoBehaviour
         }
 
         if (mode == true) {
-            int ducklevel21 = PlayerPrefs.GetInt ("LevelSel21");
-            int ducklevel22 = PlayerPrefs.GetInt ("LevelSel22");
+            int eaglemode = PlayerPrefs.GetInt ("LevelSel21");
+            int crowmode = PlayerPrefs.GetInt ("LevelSel22");
 
 
             GUI.DrawTexture (new Rect (Screen.width * 0, Screen.height * 0, Screen.width, Screen.height), BGmode);
@@ -860,13 +860,13 @@ public class Menucomplete : MonoBehaviour
 
             GUI.DrawTexture (new Rect (Screen.width * 0.19f, Screen.height * 0.15f, Screen.width * 0.72f, Screen.height * 0.6f), bckBar);
 
-            if (ducklevel21 != 21) {
+            if (eaglemode != 21) {
 
                 GUI.Button (new Rect (Screen.width * 0.45f, Screen.height * 0.25f, Screen.width * 0.19f, Screen.height * 0.45f), string.Empty, guiSkin.customStyles [79]);
             }
 
 
-            if (ducklevel22 != 22) {
+            if (crowmode != 22) {
                 GUI.Button (new Rect (Screen.width * 0.67f, Screen.height * 0.25f, Screen.width * 0.19f, Screen.height * 0.45f), string.Empty, guiSkin.customStyles [80]);
             }
 
@@ -882,7 +882,7 @@ public class Menucomplete : MonoBehaviour
 
 
 
-            if (ducklevel21 == 21) {
+            if (eaglemode == 21) {
                 if (GUI.Button (new Rect (Screen.width * 0.45f, Screen.height * 0.25f, Screen.width * 0.19f, Screen.height * 0.45f), string.Empty, guiSkin.customStyles [77])) {
                     eagleLevel = true;
                     mode = false;
@@ -892,7 +892,7 @@ public class Menucomplete : MonoBehaviour
             }
 
 
-            if (ducklevel22 == 22) {
+            if (crowmode == 22) {
                 if (GUI.Button (new Rect (Screen.width * 0.67f, Screen.height * 0.25f, Screen.width * 0.19f, Screen.height * 0.45f), string.Empty, guiSkin.customStyles [78])) {
                     crowLevel = true;
                     mode = false;
@@ -919,103 +919,103 @@ public class Menucomplete : MonoBehaviour
         
 
 
-    void asp ()
+    void duck1 ()
     {
         Load();
         Application.LoadLevel (3);
     }
 
-    void asd()
+    void duck2()
     {
         Load();
         Application.LoadLevel(4);
     }
-    void asd1()
+    void duck3()
     {
         Load();
         Application.LoadLevel(5);
     }
-    void asd2()
+    void duck4()
     {
         Load();
         Application.LoadLevel(6);
     }
-    void asd3()
+    void duck5()
     {
         Load();
         Application.LoadLevel(7);
     }
-    void asd4()
+    void duck6()
     {
         Load();
         Application.LoadLevel(8);
     }
-    void asd5()
+    void duck7()
     {
         Load();
         Application.LoadLevel(9);
     }
-    void asd6()
+    void duck8()
     {
         Load();
         Application.LoadLevel(10);
     }
-    void asd7()
+    void duck9()
     {
         Load();
         Application.LoadLevel(11);
     }
-    void asd8()
+    void duck10()
     {
         Load();
         Application.LoadLevel(12);
     }
-    void asd9()
+    void duck11()
     {
         Load();
         Application.LoadLevel(13);
     }
-    void asd10()
+    void duck12()
     {
         Load();
         Application.LoadLevel(14);
     }
-    void asd11()
+    void duck13()
     {
         Load();
         Application.LoadLevel(15);
     }
-    void asd12()
+    void duck14()
     {
         Load();
         Application.LoadLevel(16);
     }
-    void asd13()
+    void duck15()
     {
         Load();
         Application.LoadLevel(17);
     }
-    void asd14()
+    void duck16()
     {
         Load();
         Application.LoadLevel(18);
     }
-    void asd15()
+    void duck17()
     {
         Load();
         Application.LoadLevel(19);
     }
-    void asd16()
+    void duck18()
     {
         Load();
         Application.LoadLevel(20);
     }
-    void asd17()
+    void duck19()
     {
         Load();
         Application.LoadLevel(21);
     }
-    void asd18()
+    void duck20()
     {
         Load();
         Application.LoadLevel(22);
