@@ -33,7 +33,7 @@ public class TimerClass3 : MonoBehaviour {
 	public bool MissionComplete_bool;
 	public bool GameOver_bool;
     public int i=0;
-    private bool count;
+    private bool showObjective;
     public bool LevelClear = true;
     private bool Death_Ad = true;
 
@@ -42,7 +42,7 @@ public class TimerClass3 : MonoBehaviour {
 	{
 		failss = false;
 		levelRestart = false;
-		count = true;
+		showObjective = true;
 		enemyLength = 0;
 		next = false;
 		player.SetActive (true);
@@ -191,147 +191,147 @@ public class TimerClass3 : MonoBehaviour {
 		{
 			if(enemyLength >= 5)
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 4 || Application.loadedLevel == 30)
 		{
 			if(enemyLength >= 8)
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 5 || Application.loadedLevel == 31)
 		{
 			if(enemyLength >= 12) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 6 || Application.loadedLevel == 32)
 		{
 			if(enemyLength >= 15) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 7 || Application.loadedLevel == 33)
 		{
 			if(enemyLength >= 18) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 8 || Application.loadedLevel == 34)
 		{
 			if(enemyLength >= 22) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 9 || Application.loadedLevel == 35)
 		{
 			if(enemyLength >= 25) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 10 || Application.loadedLevel == 36)
 		{
 			if(enemyLength >= 28) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 11 || Application.loadedLevel == 37)
 		{
 			if(enemyLength >= 32) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 12 || Application.loadedLevel == 38)
 		{
 			if(enemyLength >= 35) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 13)
 		{
 			if(enemyLength >= 40) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 14)
 		{
 			if(enemyLength >= 45) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 15)
 		{
 			if(enemyLength >= 50) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 16)
 		{
 			if(enemyLength >= 55) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 17)
 		{
 			if(enemyLength >= 60) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 18)
 		{
 			if(enemyLength >= 65) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 19)
 		{
 			if(enemyLength >= 70) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 20)
 		{
 			if(enemyLength >= 80) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 21)
 		{
 			if(enemyLength >= 90) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if(Application.loadedLevel == 22)
 		{
 			if(enemyLength >= 100 ) 
 			{
-				Invoke("lateaye",2f);
+				Invoke("complete",2f);
 			}
 		}
 		if (Application.loadedLevel == 26 ) 
 		{
 			if(myTimer <= 0 && enemyLength<4)
 			{
-				Invoke ("lateaye", 2f);
+				Invoke ("complete", 2f);
 			}
 		}
 		if(Application.loadedLevel == 23 || Application.loadedLevel == 24 || Application.loadedLevel == 25 
@@ -343,7 +343,7 @@ public class TimerClass3 : MonoBehaviour {
 			}
 			if(myTimer <= 0 && enemyLength<4)
 			{
-                Invoke("lateaye", 1f);
+                Invoke("complete", 1f);
 				myTimer = 0f;
 			}
 		}
@@ -398,135 +398,135 @@ public class TimerClass3 : MonoBehaviour {
 		if (min == true)
 		{
 			GUI.Label(new Rect(Screen.width * .3f, Screen.height * .25f, Screen.width * 20, Screen.height * 20),"4 Seconds Added",guiSkin.customStyles[15]);
-			Invoke ("abc", 3f);
+			Invoke ("hideSecondsAdded", 3f);
 		}
-		if (Application.loadedLevel == 3 && count) {
+		if (Application.loadedLevel == 3 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 5 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 4 && count) {
+		if (Application.loadedLevel == 4 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 8 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 5 && count) {
+		if (Application.loadedLevel == 5 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 12 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 6 && count) {
+		if (Application.loadedLevel == 6 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 15 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 7 && count) {
+		if (Application.loadedLevel == 7 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 18 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 8 && count) {
+		if (Application.loadedLevel == 8 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 22 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 9 && count) {
+		if (Application.loadedLevel == 9 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 25 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 10 && count) {
+		if (Application.loadedLevel == 10 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 28 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 11 && count) {
+		if (Application.loadedLevel == 11 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 32 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 12 && count) {
+		if (Application.loadedLevel == 12 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 35 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 13 && count) {
+		if (Application.loadedLevel == 13 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 40 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 14 && count) {
+		if (Application.loadedLevel == 14 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 45 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 15 && count) {
+		if (Application.loadedLevel == 15 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 50 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 16 && count) {
+		if (Application.loadedLevel == 16 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 55 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 17 && count) {
+		if (Application.loadedLevel == 17 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 60 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 18 && count) {
+		if (Application.loadedLevel == 18 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 65 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 19 && count) {
+		if (Application.loadedLevel == 19 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 70 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 20 && count) {
+		if (Application.loadedLevel == 20 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 80 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 21 && count) {
+		if (Application.loadedLevel == 21 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 90 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 22 && count) {
+		if (Application.loadedLevel == 22 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 100 Ducks" ,guiSkin.customStyles[21]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 29 && count) {
+		if (Application.loadedLevel == 29 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20), "Shoot 5 Crows", guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 30 && count) {
+		if (Application.loadedLevel == 30 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 8 Crows" ,guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 31 && count) {
+		if (Application.loadedLevel == 31 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 12 Crows" ,guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 32 && count) {
+		if (Application.loadedLevel == 32 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 15 Crows" ,guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 33 && count) {
+		if (Application.loadedLevel == 33 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 18 Crows" ,guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 34 && count) {
+		if (Application.loadedLevel == 34 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 22 Crows" ,guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 35 && count) {
+		if (Application.loadedLevel == 35 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 25 Crows" ,guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 36 && count) {
+		if (Application.loadedLevel == 36 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 28 Crows" ,guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 37 && count) {
+		if (Application.loadedLevel == 37 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 32 Crows" ,guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
-		if (Application.loadedLevel == 38 && count) {
+		if (Application.loadedLevel == 38 && showObjective) {
             GUI.Label(new Rect(Screen.width*.4f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Shoot 35 Crows" ,guiSkin.customStyles[82]);
-			Invoke("gaib",4f);
+			Invoke("hideObjective",4f);
 		}
 		if(Application.loadedLevel == 23 || Application.loadedLevel == 24 || Application.loadedLevel == 25 
 		   || Application.loadedLevel == 26  || Application.loadedLevel == 27 || Application.loadedLevel == 28)
 		{
-			if(count)
+			if(showObjective)
 			{
 				GUI.Label(new Rect(Screen.width*.25f, Screen.height*.35f, Screen.width * 40, Screen.height * 20),"Save Bannies From Eagle Attack" ,guiSkin.customStyles[82]);
-				Invoke("gaib",4f);
+				Invoke("hideObjective",4f);
 			}
 		}
 		if(Application.loadedLevel == 23 || Application.loadedLevel == 24 || Application.loadedLevel == 25 
@@ -641,7 +641,7 @@ public class TimerClass3 : MonoBehaviour {
 		}
 	}
 
-	void abc()
+	void hideSecondsAdded()
 	{
 		min = false;
 	}
@@ -791,17 +791,17 @@ public class TimerClass3 : MonoBehaviour {
 
 
 
-	void lateaye()
+	void complete()
 	{
 		next = true;
 	}
 	void Fail()
 	{
-		failss = !next && !IsInvoking("lateaye");
+		failss = !next && !IsInvoking("complete");
 	}
-	void gaib()
+	void hideObjective()
 	{
-		count = false;
+		showObjective = false;
 	}
 
 	void Load()
