@@ -17,7 +17,7 @@ public class Getname : MonoBehaviour {
 	void Start () {
 		isloading=false;
 
-		ContBtn.onClick.AddListener (Mymethod);
+		ContBtn.onClick.AddListener (OnContinue);
 		// GetInt returns 0 when the key was never set, so the first launch stays here.
 		nameEnteredValue=PlayerPrefs.GetInt("NameEntered");
 		if(nameEnteredValue==1)
@@ -30,7 +30,7 @@ public class Getname : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {}
 
-	void Mymethod(){
+	void OnContinue(){
 		userName=getName.GetComponent<Text>().text ;
 	
 		if(userName!=string.Empty)

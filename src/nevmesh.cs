@@ -20,10 +20,10 @@ public class NevMesh : MonoBehaviour {
 		// within 2 units of it. Pausing stops it and freezes the Rigidbody's position and rotation.
 		if (!Score.isPausee) {
 						agent.Resume ();
-						float start = Vector3.Distance (safetypoint.position, transform.position);
+						float distance = Vector3.Distance (safetypoint.position, transform.position);
 	
 						// Within 2 units of safetypoint the idle clip is set to loop and played.
-						if (start < 2.0f) {
+						if (distance < 2.0f) {
 								model.GetComponent<Animation> () [idle.name].wrapMode = WrapMode.Loop;
 								GetComponent<Animation> ().Play (idle.name);
 								return;

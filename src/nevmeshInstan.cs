@@ -26,11 +26,11 @@ public class NevMeshInstan : MonoBehaviour {
 			if(run_bool)
 			{
 				agent.Resume();
-				float start = Vector3.Distance (safetypoint.position, transform.position);
+				float distance = Vector3.Distance (safetypoint.position, transform.position);
 		
 				// Within 2 units of the current target the direction flips. This frame still sets
 				// the old destination, so the new target takes effect next frame.
-				if (start < 2.0f) {
+				if (distance < 2.0f) {
 					run_bool = false;
 				}
 		
@@ -41,9 +41,9 @@ public class NevMeshInstan : MonoBehaviour {
 			}
 			else{
 				agent.Resume();
-				float end = Vector3.Distance (safetypoint2.position, transform.position);
+				float distance = Vector3.Distance (safetypoint2.position, transform.position);
 		
-				if (end < 2.0f) {
+				if (distance < 2.0f) {
 					run_bool = true;
 				}
 		
